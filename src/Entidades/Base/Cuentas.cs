@@ -1,0 +1,16 @@
+namespace Entidades.Base
+{
+    /// <summary>
+    /// Account catalog entry with its level.
+    /// </summary>
+    public class Cuentas : Entity
+    {
+        public string IdCuenta { get; set; }
+
+        public string Descripcion { get; set; }
+
+        public int Nivel { get; set; }
+
+        public int Estado { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Entidades.Base
+{
+    /// <summary>
+    /// Every member is lowercase, unlike ProductoFoto, which holds similar fields with an int Id.
+    /// </summary>
+    public class FotoProducto : Entity
+    {
+        public string id { get; set; }
+        public string idProducto { get; set; }
+        public string foto { get; set; }
+        public string descripcion { get; set; }
+        public long estado { get; set; }
+    }
+}

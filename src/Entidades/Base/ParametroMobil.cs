@@ -1,0 +1,31 @@
+namespace Entidades.Base
+{
+    /// <summary>
+    /// Per-device settings keyed by Imei; IdZona is an int, matching Zonas.IdZona.
+    /// </summary>
+    public class ParametroMobil : Entity
+    {
+        public long IdCodigo { get; set; }
+        public string Imei { get; set; }
+        public string IdAlmacenP { get; set; }
+        public string IdAlmacenV { get; set; }
+        public string IdVendedor { get; set; }
+        public string IdUsuario { get; set; }
+        public string IdNotificacion { get; set; }
+        public long IdDosificacion { get; set; }
+        public long IdFactura { get; set; }
+        public long Estado { get; set; }
+        /// <summary>
+        /// Free string slots with no fixed meaning shown here.
+        /// </summary>
+        public string Par1 { get; set; }
+        public string Par2 { get; set; }
+        public string Par3 { get; set; }
+        public string Par4 { get; set; }
+        public string Par5 { get; set; }
+        /// <summary>
+        /// The only int key among mostly long or string ids.
+        /// </summary>
+        public int IdZona { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Entidades.Distribucion
+{
+    /// <summary>
+    /// Transfer line with the quantity sent and the quantity received.
+    /// </summary>
+    public class DetailTraspaso : Entity
+    {
+        public long IdDetTraspaso { get; set; }
+
+        public long IdTraspaso { get; set; }
+
+        public string IdProducto { get; set; }
+
+        public double Cantidad { get; set; }
+
+        public double Recibido { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Entidades.Distribucion
+{
+    /// <summary>
+    /// Available stock of a product in a warehouse.
+    /// </summary>
+    public class Stock : Entity
+    {
+        public string IdAlmacen { get; set; }
+
+        public string nombre { get; set; }
+
+        public string IdProducto { get; set; }
+
+        public double stock { get; set; }
+    }
+}

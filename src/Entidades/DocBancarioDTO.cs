@@ -1,0 +1,216 @@
+using System;
+
+namespace Entidades
+{
+    /// <summary>
+    /// Análogo à entidade DocBancario, porém no nível de serviço, como um DTO, com as regras de apresentação embutidas.
+    /// </summary>
+    [Serializable]
+    public class DocBancarioDTO
+    {
+        /// <summary>
+        /// Defaults to zero until the value is loaded.
+        /// </summary>
+        private int id = 0;
+
+        public int Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+        /// <summary>
+        /// Expected as a six-digit yyyyMM number; zero means no period has been set.
+        /// </summary>
+        private int compFinanceira = 0;
+
+        public int CompFinanceira
+        {
+            get { return compFinanceira; }
+            set { compFinanceira = value; }
+        }
+
+        /// <summary>
+        /// Reorders yyyyMM into MM-yyyy, for example 202403 gives "03-2024". A value with fewer
+        /// than six digits, including the default zero, makes Substring throw
+        /// ArgumentOutOfRangeException.
+        /// </summary>
+        public string CompFinanceiraString
+        {
+            get
+            {
+                return CompFinanceira.ToString().Substring(4, 2) + "-" + CompFinanceira.ToString().Substring(0, 4);
+            }
+        }
+                
+        /// <summary>
+        /// MinValue marks a due date that has not been set.
+        /// </summary>
+        private DateTime dataVencimento = DateTime.MinValue;
+
+        public DateTime DataVencimento
+        {
+            get { return dataVencimento; }
+            set { dataVencimento = value; }
+        }
+
+        /// <summary>
+        /// Formats the due date in the Brazilian short form dd/MM/yyyy.
+        /// </summary>
+        public string DataVencimentoString
+        {
+            get
+            {
+                // Sets the calling thread's culture and UI culture to pt-BR and leaves them set,
+                // so later formatting on that thread also uses pt-BR.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                return DataVencimento.ToShortDateString();
+            }
+        }
+               
+        /// <summary>
+        /// Status code; see SituacaoDocumentoDescricao for the values 1 to 8.
+        /// </summary>
+        private short situacaoDocumento = 0;
+
+        public short SituacaoDocumento
+        {
+            get { return situacaoDocumento; }
+            set { situacaoDocumento = value; }
+        }
+
+        /// <summary>
+        /// Maps the status code to its Portuguese label. Zero, the default, and any code outside 1
+        /// to 8 give an empty string.
+        /// </summary>
+        public string SituacaoDocumentoDescricao
+        {
+            get
+            {
+                switch (this.SituacaoDocumento)
+                {
+                    case (short)1:
+                        return "Aberto";
+                    case (short)2:
+                        return "Quitado";
+                    case (short)3:
+                        return "Parcialmente Quitado";
+                    case (short)4:
+                        return "Cancelado";
+                    case (short)5:
+                        return "Agrupado";
+                    case (short)6:
+                        return "Financiado Aberto";
+                    case (short)7:
+                        return "Financiado Quitado";
+                    case (short)8:
+                        return "Financiado Parcialmente Quitado";
+                    default:
+                        return "";
+                }
+            }
+        }
+
+        private decimal valor;
+
+        public decimal Valor
+        {
+            get { return valor; }
+            set { valor = value; }
+        }
+
+        private decimal valorLiquido;
+
+        public decimal ValorLiquido
+        {
+            get { return valorLiquido; }
+            set { valorLiquido = value; }
+        }
+
+        /// <summary>
+        /// Currency text in pt-BR, for example 1234.5 gives "R$ 1.234,50". It has the same side
+        /// effect on the thread culture as DataVencimentoString.
+        /// </summary>
+        public string ValorLiquidoString
+        {
+            get
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                return this.ValorLiquido.ToString("C");
+            }
+        }
+
+        private decimal valorJuros;
+
+        public decimal ValorJuros
+        {
+            get { return valorJuros; }
+            set { valorJuros = value; }
+        }
+
+        private decimal valorMulta;
+
+        public decimal ValorMulta
+        {
+            get { return valorMulta; }
+            set { valorMulta = value; }
+        }
+
+        private string observacao;
+
+        public string Observacao
+        {
+            get { return observacao; }
+            set { observacao = value; }
+        }
+
+        private string numeroBanco;
+
+        public string NumeroBanco
+        {
+            get { return numeroBanco; }
+            set { numeroBanco = value; }
+        }
+
+        private string numeroAgenciaBancaria;
+
+        public string NumeroAgenciaBancaria
+        {
+            get { return numeroAgenciaBancaria; }
+            set { numeroAgenciaBancaria = value; }
+        }
+
+        private string numeroContaCorrente;
+
+        public string NumeroContaCorrente
+        {
+            get { return numeroContaCorrente; }
+            set { numeroContaCorrente = value; }
+        }
+
+        private string nossoNumero;
+
+        public string NossoNumero
+        {
+            get { return nossoNumero; }
+            set { nossoNumero = value; }
+        }
+
+        private string ipte;
+
+        public string IPTE
+        {
+            get { return ipte; }
+            set { ipte = value; }
+        }
+
+        private int codigoCarteira;
+
+        public int CodigoCarteira
+        {
+            get { return codigoCarteira; }
+            set { codigoCarteira = value; }
+        }
+    }
+}

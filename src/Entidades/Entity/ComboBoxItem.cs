@@ -1,0 +1,9 @@
+namespace Entidades.Entity
+{
+    public class ComboBoxItem
+    {
+        //variavel declarada de forma auto propriedade
+        public string nome { get; set; }
+        public double value { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Entidades.Entity
+{
+    public class Dashboard
+    {
+        public string valorColaborador { get; set; }
+        public string valorAdministrador { get; set; }
+        public string valorShopping { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Entidades.Entity
+{
+    public class MeiosPagamento
+    {
+        public int id { get; set; }
+        public string nome { get; set; }
+        public DateTime created_at { get; set; }
+        public DateTime updated_at { get; set; }
+
+
+    }
+}
