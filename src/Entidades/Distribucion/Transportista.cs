@@ -1,0 +1,9 @@
+namespace Entidades.Distribucion
+{
+    /// <summary>
+    /// Carrier of a mobile order (PedidoMovil.Transportista).
+    /// </summary>
+    public class Transportista : Entity
+    {
+    }
+}
