@@ -80,7 +80,7 @@ namespace Entidades.Ventas
             // when FechaRegistro is null.
             if (FechaRegistro != null)
             {
-                TiempoEspera = (DateTime)FechaRegistro - DateTime.Now;
+                TiempoEspera = DateTime.Now - (DateTime)FechaRegistro;
             }
 
             if (datosEntidad.Table.Columns.Contains("nombreCliente"))

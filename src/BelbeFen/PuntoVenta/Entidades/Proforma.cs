@@ -417,6 +417,7 @@ namespace BelbeFen.PuntoVenta.Entidades
         {
             cliente = new Cliente();
             listadoProformaItem = new List<ProformaItem>();
+            listadoProformaItemAEliminar = new List<ProformaItem>();
             // Property setters are used below, but PropertyChanged has no subscribers yet during
             // construction, so no events are actually raised.
             listaItemsAImprimir = new List<ProformaItem>();

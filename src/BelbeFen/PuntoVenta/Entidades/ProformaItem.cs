@@ -692,15 +692,15 @@ namespace BelbeFen.PuntoVenta.Entidades
             }
 
             // The column name is spelled "EstadoPorforma" and must match the query exactly. When
-            // it holds any non-empty value other than "04", the line's estado is overwritten with
-            // "04". When it holds "04", or is null or empty, the estado read above is kept. This
-            // step must stay after the estado read.
+            // it holds "04", the line's estado is overwritten with "04". When it holds any other
+            // value, or is null or empty, the estado read above is kept. This step must stay after
+            // the estado read.
             if (datosEntidad.Table.Columns.Contains("EstadoPorforma"))
             {
                 string estadoProforma = datosEntidad["EstadoPorforma"] != DBNull.Value ? datosEntidad["EstadoPorforma"].ToString() : null;
                 if (!string.IsNullOrEmpty(estadoProforma))
                 {
-                    if (estadoProforma != "04")
+                    if (estadoProforma == "04")
                         estado = "04";
                 }
                     
