@@ -3,7 +3,7 @@ using System.Data;
 using BelbeFen.PuntoVenta.Entidades;
 using Xunit;
 
-namespace Entidades.Tests
+namespace PruebasDeEntidades
 {
     public class FacturaTests
     {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 
-namespace Entidades.Tests
+namespace PruebasDeEntidades
 {
     /// <summary>
     /// Builds a DataTable the way a query returns it: each column takes the type of its first

@@ -5,7 +5,7 @@ using BelbeFen.PuntoVenta.Entidades;
 using Entidades.Ventas;
 using Xunit;
 
-namespace Entidades.Tests
+namespace PruebasDeEntidades
 {
     public class VentasTests
     {

@@ -13,7 +13,7 @@ namespace BelbeFen.PuntoVenta.Entidades
 	/// notify only on a real change. The lists, ClienteSucursal, NombreClienteYSucursal and
 	/// InscritoHacienda raise no event.
 	/// </summary>
-	public class Cliente : Entidad
+	public class Cliente : Entidad, INotifyPropertyChanged
 	{
 		#region Propiedades
 		public int? IdCliente

@@ -281,9 +281,9 @@ namespace BelbeFen.PuntoVenta.Entidades
                     // Obtener facturas vencidas
                     if(factura.DiasVencimiento > 1000)
                     {
-                        // Any term above 1000 days is replaced by 100 before the due check.
-                        // Example: a stored 1500 counts as 100 days.
-                        factura.DiasVencimiento = 100;
+                        // Any term above 1000 days is replaced by 1000 before the due check.
+                        // Example: a stored 1500 counts as 1000 days.
+                        factura.DiasVencimiento = 1000;
                     }
 
                     // Without a registration date the account is never marked overdue. Example:

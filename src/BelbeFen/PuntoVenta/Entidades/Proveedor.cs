@@ -8,10 +8,10 @@ namespace BelbeFen.PuntoVenta.Entidades
 {
 	/// <summary>
 	/// A supplier with contact data and an optional address of province, canton, district and other
-	/// directions. This class does not list INotifyPropertyChanged among its interfaces. Its
-	/// PropertyChanged event therefore reaches only code that subscribes to it directly.
+	/// directions. Its setters raise PropertyChanged through INotifyPropertyChanged, so bound
+	/// views refresh.
 	/// </summary>
-	public class Proveedor
+	public class Proveedor : INotifyPropertyChanged
 	{
         private int? idProveedor;
         private string nombre;
