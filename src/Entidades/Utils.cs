@@ -49,7 +49,7 @@ namespace Entidades
                 }
                 else
                 {
-                    function_ret = (Monto * 100).ToString() + "/100 Centavos";
+                    function_ret = Math.Floor(Monto * 100).ToString() + "/100 Centavos";
                 }
             }
             return function_ret;
