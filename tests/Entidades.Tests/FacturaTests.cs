@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using BelbeFen.PuntoVenta.Entidades;
 using Xunit;
 
@@ -49,6 +50,21 @@ namespace PruebasDeEntidades
             Assert.NotSame(electronica, copia);
             Assert.Equal("00100001010000000125", copia.NumeroFactura);
             Assert.Same(electronica.Cliente, copia.Cliente);
+        }
+
+        [Fact]
+        public void Factura_ColumnasRequeridasYOpcionales()
+        {
+            DataTable sinOpcionales = Filas.Tabla(ColumnasFactura, Requeridas(3, 127, DBNull.Value, 13m));
+            Factura minima = new Factura(sinOpcionales.Rows[0]);
+            Assert.Equal("01", minima.Moneda);
+            Assert.Equal("127", minima.NumeroFactura);
+            Assert.Equal(13m, minima.TotalImpuestosNeto);
+            Assert.Null(minima.Cliente.Nombre);
+            Assert.False(minima.esApartado);
+
+            DataTable sinObservaciones = Filas.Tabla(ColumnasFactura.Replace(", observaciones", ""), Requeridas(4, 128, DBNull.Value, 13m).Take(18).ToArray());
+            Assert.Throws<ArgumentException>(() => new Factura(sinObservaciones.Rows[0]));
         }
     }
 }
