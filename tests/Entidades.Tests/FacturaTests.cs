@@ -15,20 +15,12 @@ namespace PruebasDeEntidades
             return new object[] { id, 7, 1, numero, "01", electronico, DBNull.Value, new DateTime(2026, 3, 1), "01", 100m, 0m, 0m, impuestos, 100m + impuestos, 0m, "01", "aceptado", false, DBNull.Value };
         }
 
-        private static object[] Con(object[] requeridas, params object[] opcionales)
-        {
-            object[] fila = new object[requeridas.Length + opcionales.Length];
-            requeridas.CopyTo(fila, 0);
-            opcionales.CopyTo(fila, requeridas.Length);
-            return fila;
-        }
-
         [Fact]
         public void J1_FacturaDesdeFila()
         {
             DataTable tabla = Filas.Tabla(ColumnasFactura + ", nombreCliente, aNombreDe, Moneda, ExoneracionPorcentaje, TotalImpuestosNeto",
-                Con(Requeridas(1, 125, "00100001010000000125", 13m), "Juan Mora", "Empresa X", DBNull.Value, 50m, DBNull.Value),
-                Con(Requeridas(2, 126, DBNull.Value, 26m), "Ana Solis", DBNull.Value, "02", 0m, 10m));
+                Requeridas(1, 125, "00100001010000000125", 13m).Concat(new object[] { "Juan Mora", "Empresa X", DBNull.Value, 50m, DBNull.Value }).ToArray(),
+                Requeridas(2, 126, DBNull.Value, 26m).Concat(new object[] { "Ana Solis", DBNull.Value, "02", 0m, 10m }).ToArray());
 
             Factura electronica = new Factura(tabla.Rows[0]);
             Factura interna = new Factura(tabla.Rows[1]);
