@@ -31,13 +31,14 @@ namespace Entidades
 
         /// <summary>
         /// Reorders yyyyMM into MM-yyyy, for example 202403 gives "03-2024". A value with fewer
-        /// than six digits, including the default zero, makes Substring throw
-        /// ArgumentOutOfRangeException.
+        /// than six digits, including the default zero, gives an empty string.
         /// </summary>
         public string CompFinanceiraString
         {
             get
             {
+                if (CompFinanceira.ToString().Length < 6)
+                    return "";
                 return CompFinanceira.ToString().Substring(4, 2) + "-" + CompFinanceira.ToString().Substring(0, 4);
             }
         }
@@ -60,11 +61,8 @@ namespace Entidades
         {
             get
             {
-                // Sets the calling thread's culture and UI culture to pt-BR and leaves them set,
-                // so later formatting on that thread also uses pt-BR.
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
-                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture;
-                return DataVencimento.ToShortDateString();
+                // Formats with pt-BR and leaves the calling thread's culture as it was.
+                return DataVencimento.ToString("d", new System.Globalization.CultureInfo("pt-BR"));
             }
         }
                
@@ -128,16 +126,14 @@ namespace Entidades
         }
 
         /// <summary>
-        /// Currency text in pt-BR, for example 1234.5 gives "R$ 1.234,50". It has the same side
-        /// effect on the thread culture as DataVencimentoString.
+        /// Currency text in pt-BR, for example 1234.5 gives "R$ 1.234,50". Like
+        /// DataVencimentoString, it leaves the thread culture as it was.
         /// </summary>
         public string ValorLiquidoString
         {
             get
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
-                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture;
-                return this.ValorLiquido.ToString("C");
+                return this.ValorLiquido.ToString("C", new System.Globalization.CultureInfo("pt-BR"));
             }
         }
 

@@ -20,6 +20,9 @@ namespace Entidades
         {
             decimal Numero2 = new decimal();
             string function_ret = "";
+            // Rounding the whole amount first lets 1.995 carry into "Dos con 00/100" instead of
+            // "Un con 100/100".
+            Monto = Math.Round(Monto, 2);
             if (Monto > decimal.Zero)
             {
                 // Amounts under one skip the words and are written only as a fraction of 100.
@@ -94,7 +97,7 @@ namespace Entidades
                     Entero = Entero % 1000;
                     if (Num == 1)
                     {
-                        sb.Append("un " + Plural[0]);
+                        sb.Append("mil ");
                     }
                     else
                     {

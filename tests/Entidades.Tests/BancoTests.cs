@@ -25,7 +25,9 @@ namespace PruebasDeEntidades
                 Assert.Equal("", new DocBancarioDTO { SituacaoDocumento = 9 }.SituacaoDocumentoDescricao);
                 Assert.Equal("10/04/2024", abierto.DataVencimentoString);
                 Assert.Equal("R$ 1.234,50", abierto.ValorLiquidoString.Replace('\u00a0', ' '));
-                Assert.Throws<ArgumentOutOfRangeException>(() => new DocBancarioDTO().CompFinanceiraString);
+                Assert.Equal(cultura, Thread.CurrentThread.CurrentCulture);
+                Assert.Equal("", new DocBancarioDTO().CompFinanceiraString);
+                Assert.Equal("", new DocBancarioDTO { CompFinanceira = 2024 }.CompFinanceiraString);
             }
             finally
             {

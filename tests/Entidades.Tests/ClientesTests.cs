@@ -18,15 +18,18 @@ namespace PruebasDeEntidades
         {
             DataTable tabla = Filas.Tabla(ColumnasCliente,
                 new object[] { 12, "02", "3101000123", "Tienda", true, "22223333", "tienda@correo.cr", 1, 1, 1, DBNull.Value, true, 3, "Centro" },
-                new object[] { 41, "01", "105550551", "Ana Solis", false, DBNull.Value, DBNull.Value, 2, 3, 4, "del parque 100 m", true, DBNull.Value, DBNull.Value });
+                new object[] { 41, "01", "105550551", "Ana Solis", false, DBNull.Value, DBNull.Value, 2, 3, 4, "del parque 100 m", true, DBNull.Value, DBNull.Value },
+                new object[] { 1, "02", "3101000999", "Bodega", true, DBNull.Value, DBNull.Value, 1, 1, 1, DBNull.Value, true, 23, "Sur" },
+                new object[] { 123456, "02", "3101000777", "Cadena", true, DBNull.Value, DBNull.Value, 1, 1, 1, DBNull.Value, true, 78901, "Oeste" });
             Cliente conSucursal = new Cliente(tabla.Rows[0]);
             Cliente sinSucursal = new Cliente(tabla.Rows[1]);
 
             Assert.Equal("Tienda - 3101000123 Centro", conSucursal.NombreCompuesto);
             Assert.Equal("Tienda - Centro", conSucursal.NombreClienteYSucursal);
-            Assert.Equal(123, conSucursal.IdTemp);
             Assert.Equal("Ana Solis - 105550551 ", sinSucursal.NombreCompuesto);
             Assert.Equal(41, sinSucursal.IdTemp);
+            Assert.NotEqual(conSucursal.IdTemp, new Cliente(tabla.Rows[2]).IdTemp);
+            Assert.NotNull(new Cliente(tabla.Rows[3]).IdTemp);
 
             DataTable sucursales = Filas.Tabla("IdClienteSucursal, IdCliente, Estado, Nombre, CorreoElectronico",
                 new object[] { 3, 12, true, "Centro", "centro@correo.cr" },

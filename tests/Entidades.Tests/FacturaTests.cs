@@ -18,9 +18,9 @@ namespace PruebasDeEntidades
         [Fact]
         public void J1_FacturaDesdeFila()
         {
-            DataTable tabla = Filas.Tabla(ColumnasFactura + ", nombreCliente, aNombreDe, Moneda, ExoneracionPorcentaje, TotalImpuestosNeto",
-                Requeridas(1, 125, "00100001010000000125", 13m).Concat(new object[] { "Juan Mora", "Empresa X", DBNull.Value, 50m, DBNull.Value }).ToArray(),
-                Requeridas(2, 126, DBNull.Value, 26m).Concat(new object[] { "Ana Solis", DBNull.Value, "02", 0m, 10m }).ToArray());
+            DataTable tabla = Filas.Tabla(ColumnasFactura + ", nombreCliente, aNombreDe, Moneda, ExoneracionPorcentaje, TotalImpuestosNeto, IdTerminal",
+                Requeridas(1, 125, "00100001010000000125", 13m).Concat(new object[] { "Juan Mora", "Empresa X", DBNull.Value, 50m, DBNull.Value, 2 }).ToArray(),
+                Requeridas(2, 126, DBNull.Value, 26m).Concat(new object[] { "Ana Solis", DBNull.Value, "02", 0m, 10m, DBNull.Value }).ToArray());
 
             Factura electronica = new Factura(tabla.Rows[0]);
             Factura interna = new Factura(tabla.Rows[1]);
@@ -35,6 +35,8 @@ namespace PruebasDeEntidades
             Assert.False(interna.Exonerada);
             Assert.Equal(13m, electronica.TotalImpuestosNeto);
             Assert.Equal(10m, interna.TotalImpuestosNeto);
+            Assert.Equal(2, electronica.Caja.IdTerminal);
+            Assert.Null(interna.Caja.IdTerminal);
             Assert.Empty(electronica.ListadoFacturaItem);
             Assert.Empty(electronica.ListadoFacturaMedioPago);
 

@@ -67,12 +67,14 @@ namespace PruebasDeEntidades
             Assert.Equal(3890, leida.ResumenFactura.TotalComprobante);
             Assert.Equal("CRC", leida.ResumenFactura.CodigoTipoMoneda.CodigoMoneda);
 
-            TiqueteElectronico tiquete = new TiqueteElectronico { Clave = "50601", NumeroConsecutivo = "00100001040000000026", CondicionVenta = 1, MedioPago = 4, Emisor = factura.Emisor };
+            TiqueteElectronico tiquete = new TiqueteElectronico { Clave = "50601", NumeroConsecutivo = "00100001040000000026", CondicionVenta = "01", MedioPago = new List<string> { "01", "04" }, Emisor = factura.Emisor };
             string xmlTiquete = Escribir(tiquete);
             XNamespace espacioTiquete = "https://cdn.comprobanteselectronicos.go.cr/xml-schemas/v4.3/tiqueteElectronico";
-            Assert.Equal("4", (string)XDocument.Parse(xmlTiquete).Root.Element(espacioTiquete + "MedioPago"));
+            XElement raizTiquete = XDocument.Parse(xmlTiquete).Root;
+            Assert.Equal("01", (string)raizTiquete.Element(espacioTiquete + "CondicionVenta"));
+            Assert.Equal(new[] { "01", "04" }, raizTiquete.Elements(espacioTiquete + "MedioPago").Select(m => m.Value));
             TiqueteElectronico tiqueteLeido = Leer<TiqueteElectronico>(xmlTiquete);
-            Assert.Equal(4, tiqueteLeido.MedioPago);
+            Assert.Equal(new[] { "01", "04" }, tiqueteLeido.MedioPago);
             Assert.Equal("TIENDA SA", tiqueteLeido.Emisor.Nombre);
 
             Assert.Equal("01", XDocument.Parse(Escribir(FacturaElectronicaCondicionVenta.Item01)).Root.Value);

@@ -50,12 +50,13 @@ namespace PruebasDeEntidades
             DataTable usuarioLocales = Filas.Tabla("idLocal, login, estado", new object[] { 1, "cajero", true }, new object[] { 2, "cajero", false });
             Assert.Equal(2, new UsuarioLocal(usuarioLocales.Rows[1]).IdLocal);
 
-            DataTable bitacora = Filas.Tabla("IdBitacora, Fecha, Usuario, Accion, Clase, IdObjeto, Observaciones",
-                new object[] { 1, new DateTime(2026, 3, 1), "admin", "Modificar", "Cliente", 12, "Cambio de correo" },
-                new object[] { 2, new DateTime(2026, 3, 2), "cajero", "Anular", "Factura", 25, DBNull.Value });
+            DataTable bitacora = Filas.Tabla("IdBitacora, Fecha, Usuario, Accion, Clase, Objeto, IdObjeto, Observaciones",
+                new object[] { 1, new DateTime(2026, 3, 1), "admin", "Modificar", "Cliente", "Tienda", 12, "Cambio de correo" },
+                new object[] { 2, new DateTime(2026, 3, 2), "cajero", "Anular", "Factura", "00100001010000000025", 25, DBNull.Value });
             Bitacora anulacion = new Bitacora(bitacora.Rows[1]);
             Assert.Equal("Factura", anulacion.Clase);
             Assert.Equal(25, anulacion.IdObjeto);
+            Assert.Equal("00100001010000000025", anulacion.Objeto);
 
             DataTable medios = Filas.Tabla("idMedioPago, monto, ultimos4Digitos, comprobante, numeroCheque",
                 new object[] { "01", 1000m, DBNull.Value, DBNull.Value, DBNull.Value },

@@ -35,6 +35,7 @@ namespace PruebasDeEntidades
         [Theory]
         [InlineData(0.75, "75/100 Centavos")]
         [InlineData(20, "Veinte con 00/100 ")]
+        [InlineData(1.995, "Dos con 00/100 ")]
         [InlineData(-5, "")]
         public void MontoLiteral_CentavosYMontosRedondos(decimal monto, string texto)
         {

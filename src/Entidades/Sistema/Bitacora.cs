@@ -20,8 +20,7 @@ namespace Entidades.Sistema
         }
 
         /// <summary>
-        /// Observaciones and not Objeto is read from the row, so a Bitacora built here always has
-        /// Objeto null.
+        /// Objeto is read when the row has that column; otherwise it stays null.
         /// </summary>
         public Bitacora(DataRow datosEntidad)
         {
@@ -43,6 +42,11 @@ namespace Entidades.Sistema
             Accion = datosEntidad["Accion"] != DBNull.Value ? datosEntidad["Accion"].ToString() : null;
 
             Clase = datosEntidad["Clase"] != DBNull.Value ? datosEntidad["Clase"].ToString() : null;
+
+            if (datosEntidad.Table.Columns.Contains("Objeto"))
+            {
+                Objeto = datosEntidad["Objeto"] != DBNull.Value ? datosEntidad["Objeto"].ToString() : null;
+            }
 
             if (datosEntidad["IdObjeto"] != DBNull.Value)
             {

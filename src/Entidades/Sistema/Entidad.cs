@@ -10,7 +10,7 @@ namespace Entidades.Sistema
         #region "Propiedades Publicas"
         private string accion;
         public string Accion { get => accion; set => accion = value; }
-        public int? IdTemp { get; set; }
+        public long? IdTemp { get; set; }
         #endregion
 
         #region "Eventos"

@@ -537,14 +537,12 @@ namespace BelbeFen.PuntoVenta.Entidades
 			this.nombreCompuesto = this.nombre + " - " + this.identificacion + " " + this.ClienteSucursal.Nombre;
 			this.NombreClienteYSucursal = this.nombre + " - " + this.ClienteSucursal.Nombre;
 
-			// With a branch, IdTemp joins the decimal digits of both ids: IdCliente 12 with
-			// IdClienteSucursal 3 gives 123. Without a branch it is just IdCliente.
-			// Convert.ToInt32 throws OverflowException when the joined digits exceed
-			// Int32.MaxValue, e.g. 123456 with branch 78901. A null IdCliente with a branch yields
-			// only the branch id.
+			// With a branch, IdTemp puts IdCliente in the high 32 bits and IdClienteSucursal in the
+			// low 32 bits, so every customer-branch pair gets its own key. Without a branch it is
+			// just IdCliente. A null IdCliente with a branch yields only the branch id.
 			this.IdTemp = IdCliente;
 			if (this.ClienteSucursal.IdClienteSucursal != null)
-				this.IdTemp = Convert.ToInt32(this.IdCliente.ToString() + this.ClienteSucursal.IdClienteSucursal.ToString());
+				this.IdTemp = ((long)this.IdCliente.GetValueOrDefault() << 32) | (uint)this.ClienteSucursal.IdClienteSucursal;
 
 			if (datosEntidad.Table.Columns.Contains("ConfirmarCorreoCuandoFactura"))
 			{

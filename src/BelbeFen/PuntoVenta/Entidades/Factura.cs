@@ -999,11 +999,9 @@ namespace BelbeFen.PuntoVenta.Entidades
             {
                 caja.Login = datosEntidad["Login"] != DBNull.Value ? datosEntidad["Login"].ToString() : null;
             }
-            // When this column is present it must hold a non-null int, because there is no DBNull
-            // check and the cast throws on DBNull.
             if (datosEntidad.Table.Columns.Contains("IdTerminal"))
             {
-                caja.IdTerminal = (int)datosEntidad["IdTerminal"];
+                caja.IdTerminal = datosEntidad["IdTerminal"] != DBNull.Value ? (int?)datosEntidad["IdTerminal"] : null;
             }
 
             // The currency defaults to "01" both when the column is missing and when it is null. A

@@ -363,20 +363,20 @@ namespace Entidades.FE.EsquemaNuevo4_3 {
         public Receptor Receptor { get; set; }
 
         /// <summary>
-        /// As an int this is written without leading zeros, so 1 goes out as "1", not "01".
+        /// A string, as in the invoice, so the code goes out exactly as set, such as "01".
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "CondicionVenta")]
-        public int CondicionVenta { get; set; }
+        public string CondicionVenta { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "PlazoCredito")]
         public string PlazoCredito { get; set; }
 
         /// <summary>
-        /// A single int, unlike the invoice's list of strings, so a ticket can carry only one
-        /// MedioPago element, written as a plain number.
+        /// As in the invoice, each string becomes its own MedioPago element, in list order,
+        /// written exactly as set.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "MedioPago")]
-        public int MedioPago { get; set; }
+        public List<string> MedioPago { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute(ElementName = "DetalleServicio")]
         public DetalleServicio DetalleServicio { get; set; }
