@@ -25,7 +25,7 @@ namespace FacturaElectronicaV_4_4 {
         
         private bool factorCalculoIVAFieldSpecified;
         
-        private ImpuestoTypeDatosImpuestoEspecifico datosImpuestoEspecificoField;
+        private ImpuestoTypeDatosImpuestoEspecificoNC datosImpuestoEspecificoField;
         
         private decimal montoField;
         
@@ -119,7 +119,7 @@ namespace FacturaElectronicaV_4_4 {
         }
         
         /// <remarks/>
-        public ImpuestoTypeDatosImpuestoEspecifico DatosImpuestoEspecifico {
+        public ImpuestoTypeDatosImpuestoEspecificoNC DatosImpuestoEspecifico {
             get {
                 return this.datosImpuestoEspecificoField;
             }

@@ -9,7 +9,7 @@ namespace Entidades.DAOs
     {
         public const string TABELA = "meiosDePagamento";
 
-        public bool inserir(Entidades.Entity.MeiosPagamento mp)
+        public bool inserir(Entidades.Entities.MeiosPagamento mp)
         {
             DateTime data = DateTime.Now;
 
@@ -26,7 +26,7 @@ namespace Entidades.DAOs
             }
         }
 
-        public bool alterar(Entidades.Entity.MeiosPagamento mp)
+        public bool alterar(Entidades.Entities.MeiosPagamento mp)
         {
             using (ServicosBD db = new ServicosBD())
             {
@@ -41,7 +41,7 @@ namespace Entidades.DAOs
             }
         }
 
-        public bool deletar(Entidades.Entity.MeiosPagamento mp)
+        public bool deletar(Entidades.Entities.MeiosPagamento mp)
         {
             using (ServicosBD db = new ServicosBD())
             {
@@ -51,9 +51,9 @@ namespace Entidades.DAOs
             }
         }
 
-        public Entidades.Entity.MeiosPagamento pesqMp(int id)
+        public Entidades.Entities.MeiosPagamento pesqMp(int id)
         {
-            Entidades.Entity.MeiosPagamento mp = null;
+            Entidades.Entities.MeiosPagamento mp = null;
 
             using (ServicosBD db = new ServicosBD())
             {
@@ -62,7 +62,7 @@ namespace Entidades.DAOs
                 System.Data.Common.DbDataReader resultado = db.execQuery(sql);
                 if (resultado.Read())
                 {
-                    mp = new Entidades.Entity.MeiosPagamento
+                    mp = new Entidades.Entities.MeiosPagamento
                     {
                         id = Convert.ToInt32(resultado["id"]),
                         nome = string.Format("{0}", resultado["nome"]),
@@ -75,10 +75,10 @@ namespace Entidades.DAOs
             }
             return mp;
         }
-        public List<Entidades.Entity.MeiosPagamento> listMp()
+        public List<Entidades.Entities.MeiosPagamento> listMp()
         {
-            List <Entidades.Entity.MeiosPagamento> listaMp = new List<Entidades.Entity.MeiosPagamento>();
-            Entidades.Entity.MeiosPagamento mp;
+            List <Entidades.Entities.MeiosPagamento> listaMp = new List<Entidades.Entities.MeiosPagamento>();
+            Entidades.Entities.MeiosPagamento mp;
             ServicosBD db = new ServicosBD();
             try
             {
@@ -88,7 +88,7 @@ namespace Entidades.DAOs
                 System.Data.Common.DbDataReader resultado = db.execQuery(sql);
                 while (resultado.Read())
                 {
-                     mp = new Entidades.Entity.MeiosPagamento
+                     mp = new Entidades.Entities.MeiosPagamento
                     {
                         id = Convert.ToInt32(resultado["id"]),
                         nome = string.Format("{0}", resultado["nome"]),

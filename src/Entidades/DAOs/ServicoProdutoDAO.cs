@@ -9,7 +9,7 @@ namespace Entidades.DAOs
     {
         public const string TABELA = "servicosProdutos";
 
-        public bool inserir(Entidades.Entity.ServicosProdutos ps)
+        public bool inserir(Entidades.Entities.ServicosProdutos ps)
         {
             DateTime data = DateTime.Now;
 
@@ -27,7 +27,7 @@ namespace Entidades.DAOs
             }
         }
 
-        public bool alterar(Entidades.Entity.ServicosProdutos ps)
+        public bool alterar(Entidades.Entities.ServicosProdutos ps)
         {
             using (ServicosBD db = new ServicosBD())
             {
@@ -42,7 +42,7 @@ namespace Entidades.DAOs
             }
         }
 
-        public bool deletar(Entidades.Entity.ServicosProdutos ps)
+        public bool deletar(Entidades.Entities.ServicosProdutos ps)
         {
             using (ServicosBD db = new ServicosBD())
             {
@@ -52,9 +52,9 @@ namespace Entidades.DAOs
             }
         }
 
-        public Entidades.Entity.ServicosProdutos pesqPs(int id)
+        public Entidades.Entities.ServicosProdutos pesqPs(int id)
         {
-            Entidades.Entity.ServicosProdutos ps = null;
+            Entidades.Entities.ServicosProdutos ps = null;
 
             using (ServicosBD db = new ServicosBD())
             {
@@ -63,7 +63,7 @@ namespace Entidades.DAOs
                 System.Data.Common.DbDataReader resultado = db.execQuery(sql);
                 if (resultado.Read())
                 {
-                    ps = new Entidades.Entity.ServicosProdutos
+                    ps = new Entidades.Entities.ServicosProdutos
                     {
                         id = Convert.ToInt32(resultado["id"]),
                         nome = string.Format("{0}", resultado["nome_servicosProdutos"]),
@@ -76,10 +76,10 @@ namespace Entidades.DAOs
             }
             return ps;
         }
-        public List<Entidades.Entity.ServicosProdutos> listPs()
+        public List<Entidades.Entities.ServicosProdutos> listPs()
         {
-            List<Entidades.Entity.ServicosProdutos> listaSp = new List<Entidades.Entity.ServicosProdutos>();
-            Entidades.Entity.ServicosProdutos servicosProdutos;
+            List<Entidades.Entities.ServicosProdutos> listaSp = new List<Entidades.Entities.ServicosProdutos>();
+            Entidades.Entities.ServicosProdutos servicosProdutos;
 
             ServicosBD db = new ServicosBD();
             try
@@ -91,7 +91,7 @@ namespace Entidades.DAOs
                 System.Data.Common.DbDataReader resultado = db.execQuery(sql);
                 while (resultado.Read())
                 {
-                    servicosProdutos = new Entidades.Entity.ServicosProdutos
+                    servicosProdutos = new Entidades.Entities.ServicosProdutos
                     {
                         id = Convert.ToInt32(resultado["id"]),
                         nome = string.Format("{0}", resultado["nome_servicosProdutos"]),

@@ -1,6 +1,6 @@
 using Autenticacao.DAO;
 using Cadastro_DB.Libs;
-using Entidades.Entity;
+using Entidades.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,10 +26,9 @@ namespace Entidades.DAOs
         }
 
 
-        public bool inserir(Entidades.Entity.Vendas venda)
+        public bool inserir(Entidades.Entities.Vendas venda)
         {
-            string valor = string.Format("{0}", venda.valor).Replace(".", "");
-            valor = valor.Replace(",", ".");
+            string valor = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}", venda.valor);
 
             DateTime data = DateTime.Now;
 
@@ -51,10 +50,9 @@ namespace Entidades.DAOs
             }
         }
 
-        public bool alterar(Entidades.Entity.Vendas venda)
+        public bool alterar(Entidades.Entities.Vendas venda)
         {
-            string valor = string.Format("{0}", venda.valor).Replace(".", "");
-            valor = valor.Replace(",", ".");
+            string valor = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}", venda.valor);
 
             using (ServicosBD db = new ServicosBD())
             {
@@ -74,7 +72,7 @@ namespace Entidades.DAOs
             }
         }
 
-        public bool deletar(Entidades.Entity.Vendas venda)
+        public bool deletar(Entidades.Entities.Vendas venda)
         {
             using (ServicosBD db = new ServicosBD())
             {
@@ -84,9 +82,9 @@ namespace Entidades.DAOs
             }
         }
 
-        public Entidades.Entity.Vendas pesqVendas(int id)
+        public Entidades.Entities.Vendas pesqVendas(int id)
         {
-            Entidades.Entity.Vendas venda = null;
+            Entidades.Entities.Vendas venda = null;
 
             using (ServicosBD db = new ServicosBD())
             {
@@ -95,7 +93,7 @@ namespace Entidades.DAOs
                 System.Data.Common.DbDataReader resultado = db.execQuery(sql);
                 if (resultado.Read())
                 {
-                    venda = new Entidades.Entity.Vendas
+                    venda = new Entidades.Entities.Vendas
                     {
                         id = Convert.ToInt32(resultado["id"]),
                         nome_cliente = string.Format("{0}", resultado["nome_cliente_vendas"]),
@@ -112,10 +110,10 @@ namespace Entidades.DAOs
             return venda;
         }
 
-        public List<Entidades.Entity.Vendas> listarVendas()
+        public List<Entidades.Entities.Vendas> listarVendas()
         {
-            List<Entidades.Entity.Vendas> listaVendas = new List<Entidades.Entity.Vendas>();
-            Entidades.Entity.Vendas venda;
+            List<Entidades.Entities.Vendas> listaVendas = new List<Entidades.Entities.Vendas>();
+            Entidades.Entities.Vendas venda;
 
             ServicosBD db = new ServicosBD();
             try
@@ -125,7 +123,7 @@ namespace Entidades.DAOs
                 System.Data.Common.DbDataReader resultado = db.execQuery(sql);
                 while (resultado.Read())
                 {
-                    venda = new Entidades.Entity.Vendas
+                    venda = new Entidades.Entities.Vendas
                     {
                         id = Convert.ToInt32(resultado["id"]),
                         nome_cliente = string.Format("{0}", resultado["nome_cliente_vendas"]),

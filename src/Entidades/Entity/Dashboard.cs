@@ -1,4 +1,4 @@
-namespace Entidades.Entity
+namespace Entidades.Entities
 {
     public class Dashboard
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace Entidades.Entity
+namespace Entidades.Entities
 {
     public class MeiosPagamento
     {
