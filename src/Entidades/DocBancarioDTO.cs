@@ -87,21 +87,21 @@ namespace Entidades
             {
                 switch (this.SituacaoDocumento)
                 {
-                    case (short)1:
+                    case 1:
                         return "Aberto";
-                    case (short)2:
+                    case 2:
                         return "Quitado";
-                    case (short)3:
+                    case 3:
                         return "Parcialmente Quitado";
-                    case (short)4:
+                    case 4:
                         return "Cancelado";
-                    case (short)5:
+                    case 5:
                         return "Agrupado";
-                    case (short)6:
+                    case 6:
                         return "Financiado Aberto";
-                    case (short)7:
+                    case 7:
                         return "Financiado Quitado";
-                    case (short)8:
+                    case 8:
                         return "Financiado Parcialmente Quitado";
                     default:
                         return "";

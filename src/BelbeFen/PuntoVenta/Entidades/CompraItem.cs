@@ -586,10 +586,9 @@ namespace BelbeFen.PuntoVenta.Entidades
             var costo = this.costoSinImpuesto == null || this.costoSinImpuesto == 0 ? this.precioItemActualConImp : this.costoSinImpuesto;
 
             var monto = this.cantidad * costo;
-            // Lifted multiplication yields null when either operand is null. This check is what
-            // keeps the casts below from throwing.
+            // Lifted multiplication yields null when either operand is null.
             if (monto != null)
-                return ((decimal)this.cantidad * (decimal)costo);
+                return monto.Value;
             else
                 return 0;
         }

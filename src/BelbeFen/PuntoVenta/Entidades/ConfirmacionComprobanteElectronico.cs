@@ -97,11 +97,11 @@ namespace BelbeFen.PuntoVenta.Entidades
             {
                 // The (int) unboxing cast needs an Int32 column. A bigint or smallint column
                 // throws InvalidCastException instead of converting.
-                this.idConfirmacionComprobanteElectronico = new int?((int)datosEntidad["idConfirmacionComprobanteElectronico"]);
+                this.idConfirmacionComprobanteElectronico = (int)datosEntidad["idConfirmacionComprobanteElectronico"];
             }
             if (datosEntidad["idComprobanteElectronico"] != DBNull.Value)
             {
-                this.idComprobanteElectronico = new int?((int)datosEntidad["idComprobanteElectronico"]);
+                this.idComprobanteElectronico = (int)datosEntidad["idComprobanteElectronico"];
             }
             // ToString on the boxed value returns the stored text unchanged for string columns.
             // DBNull maps to null, never to an empty string.
@@ -115,11 +115,11 @@ namespace BelbeFen.PuntoVenta.Entidades
             // settings.
             if (datosEntidad["fechaDeRegistro"] != DBNull.Value)
             {
-                this.fechaDeRegistro = new DateTime?(Convert.ToDateTime(datosEntidad["fechaDeRegistro"]));
+                this.fechaDeRegistro = Convert.ToDateTime(datosEntidad["fechaDeRegistro"]);
             }
             if (datosEntidad["fechaEmision"] != DBNull.Value)
             {
-                this.fechaEmision = new DateTime?(Convert.ToDateTime(datosEntidad["fechaEmision"]));
+                this.fechaEmision = Convert.ToDateTime(datosEntidad["fechaEmision"]);
             }
             this.numeroConsecutivo = datosEntidad["numeroConsecutivo"] != DBNull.Value ? datosEntidad["numeroConsecutivo"].ToString() : null;
             this.clave = datosEntidad["clave"] != DBNull.Value ? datosEntidad["clave"].ToString() : null;
@@ -135,59 +135,59 @@ namespace BelbeFen.PuntoVenta.Entidades
             // decimal and money columns arrive as decimal, so they pass.
             if (datosEntidad["tipoCambio"] != DBNull.Value)
             {
-                this.tipoCambio = new decimal?((decimal)datosEntidad["tipoCambio"]);
+                this.tipoCambio = (decimal)datosEntidad["tipoCambio"];
             }
             if (datosEntidad["totalServGravados"] != DBNull.Value)
             {
-                this.totalServGravados = new decimal?((decimal)datosEntidad["totalServGravados"]);
+                this.totalServGravados = (decimal)datosEntidad["totalServGravados"];
             }
             if (datosEntidad["totalServExentos"] != DBNull.Value)
             {
-                this.totalServExentos = new decimal?((decimal)datosEntidad["totalServExentos"]);
+                this.totalServExentos = (decimal)datosEntidad["totalServExentos"];
             }
             if (datosEntidad["totalMercanciasGravadas"] != DBNull.Value)
             {
-                this.totalMercanciasGravadas = new decimal?((decimal)datosEntidad["totalMercanciasGravadas"]);
+                this.totalMercanciasGravadas = (decimal)datosEntidad["totalMercanciasGravadas"];
             }
             if (datosEntidad["totalMercanciasExentas"] != DBNull.Value)
             {
-                this.totalMercanciasExentas = new decimal?((decimal)datosEntidad["totalMercanciasExentas"]);
+                this.totalMercanciasExentas = (decimal)datosEntidad["totalMercanciasExentas"];
             }
             if (datosEntidad["totalGravado"] != DBNull.Value)
             {
-                this.totalGravado = new decimal?((decimal)datosEntidad["totalGravado"]);
+                this.totalGravado = (decimal)datosEntidad["totalGravado"];
             }
             if (datosEntidad["totalExento"] != DBNull.Value)
             {
-                this.totalExento = new decimal?((decimal)datosEntidad["totalExento"]);
+                this.totalExento = (decimal)datosEntidad["totalExento"];
             }
             if (datosEntidad["totalVenta"] != DBNull.Value)
             {
-                this.totalVenta = new decimal?((decimal)datosEntidad["totalVenta"]);
+                this.totalVenta = (decimal)datosEntidad["totalVenta"];
             }
             if (datosEntidad["totalDescuentos"] != DBNull.Value)
             {
-                this.totalDescuentos = new decimal?((decimal)datosEntidad["totalDescuentos"]);
+                this.totalDescuentos = (decimal)datosEntidad["totalDescuentos"];
             }
             if (datosEntidad["totalVentaNeta"] != DBNull.Value)
             {
-                this.totalVentaNeta = new decimal?((decimal)datosEntidad["totalVentaNeta"]);
+                this.totalVentaNeta = (decimal)datosEntidad["totalVentaNeta"];
             }
             if (datosEntidad["totalImpuesto"] != DBNull.Value)
             {
-                this.totalImpuesto = new decimal?((decimal)datosEntidad["totalImpuesto"]);
+                this.totalImpuesto = (decimal)datosEntidad["totalImpuesto"];
             }
             if (datosEntidad["totalComprobante"] != DBNull.Value)
             {
-                this.totalComprobante = new decimal?((decimal)datosEntidad["totalComprobante"]);
+                this.totalComprobante = (decimal)datosEntidad["totalComprobante"];
             }
             if (datosEntidad["totalVentaNeta"] != DBNull.Value)
             {
-                this.totalVentaNeta = new decimal?((decimal)datosEntidad["totalVentaNeta"]);
+                this.totalVentaNeta = (decimal)datosEntidad["totalVentaNeta"];
             }
             if (datosEntidad["totalVentaNeta"] != DBNull.Value)
             {
-                this.totalVentaNeta = new decimal?((decimal)datosEntidad["totalVentaNeta"]);
+                this.totalVentaNeta = (decimal)datosEntidad["totalVentaNeta"];
             }
             // Each column from here on is optional. A query that omits it still loads, and the
             // matching field stays null.
@@ -217,21 +217,21 @@ namespace BelbeFen.PuntoVenta.Entidades
             {
                 if (datosEntidad["totalImpuesto1"] != DBNull.Value)
                 {
-                    this.totalImpuesto1 = new decimal?((decimal)datosEntidad["totalImpuesto1"]);
+                    this.totalImpuesto1 = (decimal)datosEntidad["totalImpuesto1"];
                 }
             }
             if (datosEntidad.Table.Columns.Contains("totalImpuesto2"))
             {
                 if (datosEntidad["totalImpuesto2"] != DBNull.Value)
                 {
-                    this.totalImpuesto2 = new decimal?((decimal)datosEntidad["totalImpuesto2"]);
+                    this.totalImpuesto2 = (decimal)datosEntidad["totalImpuesto2"];
                 }
             }
             if (datosEntidad.Table.Columns.Contains("totalImpuesto4"))
             {
                 if (datosEntidad["totalImpuesto4"] != DBNull.Value)
                 {
-                    this.totalImpuesto4 = new decimal?((decimal)datosEntidad["totalImpuesto4"]);
+                    this.totalImpuesto4 = (decimal)datosEntidad["totalImpuesto4"];
                 }
             }
             if (datosEntidad.Table.Columns.Contains("PendienteDeRevisar"))
@@ -240,14 +240,14 @@ namespace BelbeFen.PuntoVenta.Entidades
                 {
                     // The (bool) cast needs a bit or boolean column. This is written through the
                     // auto-property, so it raises no notification either way.
-                    this.PendienteDeRevisar = new bool?((bool)datosEntidad["PendienteDeRevisar"]);
+                    this.PendienteDeRevisar = (bool)datosEntidad["PendienteDeRevisar"];
                 }
             }
             if (datosEntidad.Table.Columns.Contains("totalImpuesto13"))
             {
                 if (datosEntidad["totalImpuesto13"] != DBNull.Value)
                 {
-                    this.totalImpuesto13 = new decimal?((decimal)datosEntidad["totalImpuesto13"]);
+                    this.totalImpuesto13 = (decimal)datosEntidad["totalImpuesto13"];
                 }
             }
             if (datosEntidad.Table.Columns.Contains("CondicionImpuesto"))
@@ -955,7 +955,7 @@ namespace BelbeFen.PuntoVenta.Entidades
             if (this.PropertyChanged == null)
                 return;
             // Listeners run synchronously on the setter's thread, before the setter returns.
-            this.PropertyChanged((object)this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         public string TipoAccion

@@ -99,10 +99,9 @@ namespace BelbeFen.PuntoVenta.Entidades
             get { return item; }
             set 
             {
-                // The object casts make this a reference comparison, so any overloaded equality on
-                // Item is bypassed. A different instance holding the same data still raises the
-                // event.
-                if ((object)value != (object)item)
+                // Item has no equality of its own, so this is a reference comparison. A different
+                // instance holding the same data still raises the event.
+                if (value != item)
                 {
                     item = value;
                     OnNotifyPropertyChanged("Item");

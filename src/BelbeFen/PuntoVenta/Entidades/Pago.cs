@@ -166,9 +166,10 @@ namespace BelbeFen.PuntoVenta.Entidades
             }
             set
             {
-                // The object cast forces reference comparison. A different instance with the same
-                // data still raises the event; only the same instance is skipped.
-                if ((object)value == usuario)
+                // Usuario has no equality of its own, so this is a reference comparison. A
+                // different instance with the same data still raises the event; only the same
+                // instance is skipped.
+                if (value == usuario)
                     return;
                 usuario = value;
                 OnNotifyPropertyChanged("Usuario");
@@ -184,7 +185,7 @@ namespace BelbeFen.PuntoVenta.Entidades
             }
             set
             {
-                if ((object)value == proveedor)
+                if (value == proveedor)
                     return;
                 proveedor = value;
                 OnNotifyPropertyChanged("Proveedor");
@@ -200,7 +201,7 @@ namespace BelbeFen.PuntoVenta.Entidades
             }
             set
             {
-                if ((object)value == caja)
+                if (value == caja)
                     return;
                 caja = value;
                 OnNotifyPropertyChanged("Caja");
