@@ -18,8 +18,8 @@ namespace Entidades
         /// </summary>
         public static string MontoLiteral(decimal Monto)
         {
-            decimal Numero2 = new decimal();
-            string function_ret = "";
+            decimal Centavos = new decimal();
+            string Literal = "";
             // Rounding the whole amount first lets 1.995 carry into "Dos con 00/100" instead of
             // "Un con 100/100".
             Monto = Math.Round(Monto, 2);
@@ -28,34 +28,34 @@ namespace Entidades
                 // Amounts under one skip the words and are written only as a fraction of 100.
                 if (Monto >= decimal.One)
                 {
-                    function_ret = NumeroLiteral(Monto);
+                    Literal = NumeroLiteral(Monto);
                     // The fraction is rounded to two places before it is turned into hundredths.
-                    Numero2 = Math.Round(Convert.ToDecimal(Monto - Math.Floor(Monto)), 2);
-                    if (Numero2 > decimal.Zero)
+                    Centavos = Math.Round(Monto - Math.Floor(Monto), 2);
+                    if (Centavos > decimal.Zero)
                     {
-                        Numero2 = Convert.ToDecimal(Math.Floor(Numero2 * 100));
+                        Centavos = Math.Floor(Centavos * 100);
                         // Upper-cases the first letter of the words; the rest stays as
                         // NumeroLiteral wrote it.
-                        function_ret = function_ret[0].ToString().ToUpper() + function_ret.Substring(1, function_ret.Length - 1);
-                        function_ret = function_ret + " con " + Numero2.ToString() + "/100 ";
-                        Numero2 = Numero2 * decimal.One / 100;
+                        Literal = Literal[0].ToString().ToUpper() + Literal.Substring(1, Literal.Length - 1);
+                        Literal = Literal + " con " + Centavos.ToString() + "/100 ";
+                        Centavos = Centavos * decimal.One / 100;
                     }
-                    else if (function_ret[0].ToString().ToUpper() != "0")
+                    else if (Literal[0].ToString().ToUpper() != "0")
                     {
-                        function_ret = function_ret[0].ToString().ToUpper() + function_ret.Substring(1, function_ret.Length - 1);
-                        function_ret = function_ret +  " con 00/100 ";
+                        Literal = Literal[0].ToString().ToUpper() + Literal.Substring(1, Literal.Length - 1);
+                        Literal = Literal +  " con 00/100 ";
                     }
                     else
                     {
-                        function_ret = "0";
+                        Literal = "0";
                     }
                 }
                 else
                 {
-                    function_ret = Math.Floor(Monto * 100).ToString() + "/100 Centavos";
+                    Literal = Math.Floor(Monto * 100).ToString() + "/100 Centavos";
                 }
             }
-            return function_ret;
+            return Literal;
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Entidades
                     // The twenties join into one word: 20 is "veinte", 25 is "veinti" + "cinco".
                     if (Entero >= 20 & Entero < 30)
                     {
-                        Agregar = System.Convert.ToString(Entero % 10 == 0 ? "e" : "i");
+                        Agregar = Entero % 10 == 0 ? "e" : "i";
                     }
                     else if (Entero % 10 != 0 & Entero > 30)
                     {

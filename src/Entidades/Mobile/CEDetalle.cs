@@ -127,16 +127,16 @@ namespace Entidades.Mobile
         /// </summary>
         public decimal SubTotalSinDescuento()
         {
-            decimal d;
+            decimal precio;
             if (this.PrecioSinImpuesto != 0)
             {
-                d = this.PrecioSinImpuesto;
+                precio = this.PrecioSinImpuesto;
             }
             else
             {
-                d = this.PrecioConImpuesto;
+                precio = this.PrecioConImpuesto;
             }
-            return this.Cantidad * d;
+            return this.Cantidad * precio;
         }
     }
 }
